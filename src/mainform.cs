@@ -20,10 +20,10 @@ namespace ShutdownTool
         internal Button buttonMinimize = new Button();
         internal Button buttonAbort = new Button();
         internal Button buttonAction = new Button();
-        internal Timer timer = new Timer();
+        private Timer timer = new Timer();
 
         private Language language;
-        private string type;
+        private string shutdownArguments;
         private int seconds;
         private int postpones;
         private string[] ps;
@@ -32,7 +32,6 @@ namespace ShutdownTool
         internal MainForm(Language language, string type, int seconds, int postpone, string[] ps, string[] wps)
         {
             this.language = language;
-            this.type = type;
             this.seconds = seconds;
             this.postpones = postpone;
             this.ps = ps;
@@ -42,14 +41,17 @@ namespace ShutdownTool
                 case "Logoff":
                     this.labelTypeinProgress.Text = language.labelTypeinProgress_Logoff;
                     this.buttonAction.Text = language.buttonAction_Logoff;
+                    this.shutdownArguments = "/l";
                     break;
                 case "Restart":
                     this.labelTypeinProgress.Text = language.labelTypeinProgress_Restart;
                     this.buttonAction.Text = language.buttonAction_Restart;
+                    this.shutdownArguments = "/r /t 0";
                     break;
                 case "Shutdown":
                     this.labelTypeinProgress.Text = language.labelTypeinProgress_Shutdown;
                     this.buttonAction.Text = language.buttonAction_Shutdown;
+                    this.shutdownArguments = "/s /t 0";
                     break;
                 case "PS":
                     this.labelTypeinProgress.Text = language.labelTypeinProgress_PS;
@@ -198,16 +200,8 @@ namespace ShutdownTool
                 }
             }
 
-            switch(this.type) {
-                case "Logoff":
-                    Process.Start("shutdown.exe", "/l");
-                    break;
-                case "Restart":
-                    Process.Start("shutdown.exe", "/r /t 0");
-                    break;
-                case "Shutdown":
-                    Process.Start("shutdown.exe", "/s /t 0");
-                    break;
+            if(this.shutdownArguments != null) {
+                Process.Start("shutdown.exe", this.shutdownArguments);
             }
 
             this.DialogResult = DialogResult.OK;
