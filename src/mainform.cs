@@ -1,6 +1,7 @@
 namespace ShutdownTool
 {
     using System;
+    using System.ComponentModel;
     using System.Diagnostics;
     using System.Drawing;
     using System.Runtime.InteropServices;
@@ -196,7 +197,16 @@ namespace ShutdownTool
 
             foreach(string name in this.ps) {
                 foreach(Process process in Process.GetProcessesByName(name)) {
-                    process.Kill();
+                    using(process) {
+                        try {
+                            process.Kill();
+                        }
+                        // It has ended meanwhile, or this user may not end it: the action runs all the same.
+                        catch(InvalidOperationException) {
+                        }
+                        catch(Win32Exception) {
+                        }
+                    }
                 }
             }
 
