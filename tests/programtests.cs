@@ -9,15 +9,14 @@ namespace ShutdownTool
         public void DefaultsAreARestartInTenMinutesThatAbortLeavesUndone()
         {
             string log = Dialog.NewLog();
-            int code = Dialog.Run(form => {
+            Assert.Equal(1, Dialog.Run(form => {
                 MainForm dialog = Assert.IsType<MainForm>(form);
                 Assert.Equal("Restart in Progress", dialog.labelTypeinProgress.Text);
                 Assert.Equal("Restart", dialog.buttonAction.Text);
                 Assert.Equal("00:10:00", dialog.labelTime.Text);
                 Assert.False(dialog.labelPS.Visible || dialog.labelWPS.Visible);
                 dialog.buttonAbort.PerformClick();
-            }, "/lang:en");
-            Assert.Equal(1, code);
+            }, "/lang:en"));
             Assert.Null(Dialog.Read(log));
         }
 
